@@ -1,6 +1,6 @@
 internal partial class Module1
 {
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "_amsg_exit", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void _amsg_exit(int p0);
@@ -13,35 +13,36 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void __security_init_cookie();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "Sleep", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void Sleep(uint p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern void ReportNativeError(string p0, System.Exception p1);
+    public static void ReportNativeError(string p0, System.Exception p1)
+    {
+        throw new System.TypeLoadException(p0, p1);
+    }
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "ReportNativeMessage", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void ReportNativeMessage(string p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "ReportNativeExit", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void ReportNativeExit();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern void ReportNestedError(System.Exception p0, System.Exception p1);
+    public static void ReportNestedError(System.Exception p0, System.Exception p1)
+    {
+        throw new System.TypeLoadException("The C++ module failed to load, and releasing it failed too: " + (p1 == null ? "an unknown error" : p1.Message), p0);
+    }
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern void RegisterUnloadHandler(System.EventHandler p0);
+    public static void RegisterUnloadHandler(System.EventHandler p0)
+    {
+        System.AppDomain.CurrentDomain.DomainUnload += p0;
+        System.AppDomain.CurrentDomain.ProcessExit += p0;
+    }
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static int ExitInProgressFlag;
     [System.Runtime.CompilerServices.FixedAddressValueType]
@@ -56,32 +57,32 @@ internal partial class Module1
     internal static CrtImplementationDetails.Progress.State InitState;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static CrtImplementationDetails.Progress.State ShutdownState;
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "_cexit", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void _cexit();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt", EntryPoint = "abort", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void terminate();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "_encode_pointer", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* _encode_pointer(void* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "_decode_pointer", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* _decode_pointer(void* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "_encoded_null", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* _encoded_null();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "__FrameUnwindFilter", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
@@ -90,365 +91,365 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static CrtImplementationDetails.NativeStorage NativeStorageHandle;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+    internal static unsafe void* __onexitbegin_app_domain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitend_app_domain;
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    internal static unsafe void* __onexitend_app_domain;
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdValueConstruct", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.NativeValue* StdValueConstruct(NativeTypes.NativeValue* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdValueConstructText", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.NativeValue* StdValueConstruct(NativeTypes.NativeValue* p0, sbyte* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdValueConstructCopy", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.NativeValue* StdValueConstruct(NativeTypes.NativeValue* p0, NativeTypes.NativeValue* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdValueDestroy", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void StdValueDestroy(NativeTypes.NativeValue* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdValueAssignCopy", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.NativeValue* StdValueAssign(NativeTypes.NativeValue* p0, NativeTypes.NativeValue* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdValueAssign", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.NativeValue* StdValueAssign(NativeTypes.NativeValue* p0, sbyte* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdValueCString", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe sbyte* StdValueCString(NativeTypes.NativeValue* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdValueCopy", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint StdValueCopy(NativeTypes.NativeValue* p0, NativeTypes.NativeValue* p1, uint p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdBitWriterAssign", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.NativeRecord* StdBitWriterAssign(NativeTypes.NativeRecord* p0, NativeTypes.NativeRecord* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdCharLikeAssign", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.NativeSlot* StdCharLikeAssign(NativeTypes.NativeSlot* p0, NativeTypes.NativeSlot* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdExceptionWhat", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe sbyte* StdExceptionWhat(NativeTypes.exception* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdValueEquals", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public static extern unsafe bool StdValueEquals(NativeTypes.NativeValue* p0, NativeTypes.NativeValue* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt", EntryPoint = "fclose", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int fclose(_iobuf* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt", EntryPoint = "fgets", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe sbyte* fgets(sbyte* p0, int p1, _iobuf* p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt", EntryPoint = "feof", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int IsFileAtEnd(_iobuf* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt", EntryPoint = "fopen", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe _iobuf* fopen(sbyte* p0, sbyte* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdValueConcat", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.NativeValue* StdValueConcat(NativeTypes.NativeValue* p0, NativeTypes.NativeValue* p1, sbyte* p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt", EntryPoint = "wcstombs", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint wcstombs(sbyte* p0, char* p1, uint p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "_invalid_parameter_noinfo", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void _invalid_parameter_noinfo();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt", EntryPoint = "malloc", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* AllocateRaw(uint p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "__CxxUnregisterExceptionObject", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "__CxxQueryExceptionSize", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern int __CxxQueryExceptionSize();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "__CxxDetectRethrow", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int __CxxDetectRethrow(void* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "__CxxRegisterExceptionObject", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "__CxxExceptionFilter", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "AllocateMemory", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* AllocateMemory(uint p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdExceptionAssign", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.exception* StdExceptionAssign(NativeTypes.exception* p0, NativeTypes.exception* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "_CxxThrowException", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdExceptionConstruct", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.exception* StdExceptionConstruct(NativeTypes.exception* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt", EntryPoint = "free", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void FreeRaw(void* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "delete", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void delete(void* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdExceptionDestroy", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void StdExceptionDestroy(NativeTypes.exception* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdExceptionConstruct", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.exception* StdExceptionConstruct(NativeTypes.exception* p0, sbyte** p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdCStringLength", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint StdCStringLength(sbyte* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "IntPointersEqual", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public static extern unsafe bool IntPointersEqual(int* p0, int* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "NativeGetCounter", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern int NativeGetCounter();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdIosGood", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public static extern unsafe bool StdIosGood(NativeTypes.ios_base* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdIosRdstate", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int StdIosRdstate(NativeTypes.ios_base* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdIosSetstate", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int StdIosSetstate(NativeTypes.ios_base* p0, int p1, int p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdIosOption", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int StdIosOption(NativeTypes.ios_base* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdIosOption", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int StdIosOption(NativeTypes.ios_base* p0, int p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdBufferReaderDispose", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void StdBufferReaderDispose(NativeTypes.StdBufferReader* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdValueAppend", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.NativeValue* StdValueAppend(NativeTypes.NativeValue* p0, sbyte* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdCharArrayAssign", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.StdCharArray* StdCharArrayAssign(NativeTypes.NativeValue* p0, NativeTypes.StdCharArray* p1, NativeTypes.StdCharArray p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdCharArrayCopy", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.StdCharArray* StdCharArrayCopy(NativeTypes.NativeValue* p0, NativeTypes.StdCharArray* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdValueSize", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint StdValueSize(NativeTypes.NativeValue* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdBitWriterSetFlag", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void StdBitWriterSetFlag(NativeTypes.StdBufferState* p0, int p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdBitWriterClearFlag", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void StdBitWriterClearFlag(NativeTypes.StdBufferState* p0, int p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdWriterGetState", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.StdWriterState* StdWriterGetState(NativeTypes.StdBufferState* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdStringBufferWrite", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.StdStringBuffer* StdStringBufferWrite(NativeTypes.StdStringBuffer* p0, int p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdStringBufferWrite", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.StdStringBuffer* StdStringBufferWrite(NativeTypes.StdStringBuffer* p0, double p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdStringBufferReset", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.StdStringBuffer* StdStringBufferReset(NativeTypes.StdStringBuffer* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdAtomicAdd", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.StdAtomicCounter* StdAtomicAdd(NativeTypes.StdAtomicCounter* p0, int p1, int p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdBufferReaderInit", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.StdBufferReader* StdBufferReaderInit(NativeTypes.StdBufferReader* p0, sbyte* p1, int p2, int p3, int p4);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdBufferReaderAtEnd", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public static extern unsafe bool StdBufferReaderAtEnd(NativeTypes.StdBufferReader* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdBufferReaderClose", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void StdBufferReaderClose(NativeTypes.StdBufferReader* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdWriterPut", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int StdWriterPut(NativeTypes.StdWriterState* p0, sbyte p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdWriterFlush", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void StdWriterFlush(NativeTypes.StdWriterState* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdBufferStateChar", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe sbyte StdBufferStateChar(NativeTypes.StdBufferState* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdWriterRelease", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void StdWriterRelease(NativeTypes.StdWriterState* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdBufferStateOpen", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.StdStringBuffer* StdBufferStateOpen(NativeTypes.StdBufferState* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdStringBufferDispose", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe void StdStringBufferDispose(NativeTypes.StdStringBuffer* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdWriterWrite", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int StdWriterWrite(NativeTypes.StdWriterState* p0, sbyte* p1, int p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "IsNativeAvailable", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public static extern bool IsNativeAvailable();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdLocaleAdvance", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.StdLocaleHandle* StdLocaleAdvance(NativeTypes.StdLocaleHandle* p0, int p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdLocaleRetreat", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.StdLocaleHandle* StdLocaleRetreat(NativeTypes.StdLocaleHandle* p0, int p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "StdStringBufferAssign", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeTypes.StdStringBuffer* StdStringBufferAssign(NativeTypes.StdStringBuffer* p0, NativeTypes.NativeValue* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt", EntryPoint = "strtod", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe double strtod(sbyte* p0, sbyte** p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("msvcrt", EntryPoint = "strtol", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern unsafe int strtol(sbyte* p0, sbyte** p1, int p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("libm.so.6", EntryPoint = "sqrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern double SquareRoot(double p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("libm.so.6", EntryPoint = "fabs", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern double AbsoluteValue(double p0);
@@ -2205,5 +2206,404 @@ internal partial class Module1
             result = true;
         }
         return result;
+    }
+
+    internal static uint __native_dllmain_reason = uint.MaxValue;
+    internal static uint __native_vcclrit_reason = uint.MaxValue;
+    internal static __enative_startup_state __native_startup_state = __enative_startup_state.__uninitialized;
+    internal static bool gf;
+    internal static bool fw;
+    internal static bool fu;
+    internal static bool fv;
+    internal static int fx;
+    internal static unsafe void* gm;
+    internal static unsafe void* gn;
+    internal static uint gl;
+
+    /// <summary>
+    /// The module constructor: loading the module runs its start-up once, with the message block
+    /// held for the time of the run.
+    /// </summary>
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static unsafe void ModuleConstructor()
+    {
+        CrtImplementationDetails.LanguageSupport languageSupport;
+        AllocateNativeHandle(&languageSupport);
+        try
+        {
+            NativeStartupRun(&languageSupport);
+        }
+        finally
+        {
+            FreeNativeHandle(&languageSupport);
+        }
+    }
+
+    /// <summary>
+    /// The module keeps a process exit list, so it has per-process start-up work.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool mn()
+    {
+        return true;
+    }
+
+    /// <summary>
+    /// The module's native code is the C runtime, so it has native start-up work.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool mo()
+    {
+        return true;
+    }
+
+    /// <summary>
+    /// The default-domain step: runs the keep-alive callback while start-up is still needed, then
+    /// marks the default domain as entered.
+    /// </summary>
+    internal static unsafe void mr()
+    {
+        if (ShouldRunNativeExit())
+        {
+            NativeKeepAlive(null);
+        }
+        fv = true;
+    }
+
+    /// <summary>
+    /// The start-up steps in order. Each state is Started while its step runs and Completed after
+    /// it, so a step that throws leaves its state Started.
+    /// </summary>
+    internal static unsafe void nf(CrtImplementationDetails.LanguageSupport* s)
+    {
+        StartupState = CrtImplementationDetails.Progress.State.Started;
+        ReportAppDomainInitFailure(s);
+        StartupState = CrtImplementationDetails.Progress.State.Completed;
+        InitState = CrtImplementationDetails.Progress.State.Started;
+        if (mo())
+        {
+            __native_startup_state = __enative_startup_state.__initializing;
+            __native_startup_state = __enative_startup_state.__initialized;
+            gf = true;
+            fw = true;
+        }
+        InitState = CrtImplementationDetails.Progress.State.Completed;
+        ExitState = CrtImplementationDetails.Progress.State.Started;
+        if (mn())
+        {
+            _initatexit_m();
+            fu = true;
+        }
+        _initatexit_app_domain();
+        RegisterAtexitAppDomain();
+        ExitState = CrtImplementationDetails.Progress.State.Completed;
+        ShutdownState = CrtImplementationDetails.Progress.State.Started;
+        ReportUnloadRegistrationFailure(s);
+        ExitHandlerRegistered = 1;
+        ShutdownState = CrtImplementationDetails.Progress.State.Completed;
+    }
+
+    internal static unsafe void ni()
+    {
+        if (GetNativeFlag())
+        {
+            NativeExitCallback(null);
+        }
+    }
+
+    /// <summary>
+    /// The exit lists' lock object lives in NativeStorageHandle: nt creates it, nu tells whether it
+    /// exists, and ny, run from the appdomain exit list, releases it.
+    /// </summary>
+    internal static unsafe void nt()
+    {
+        fixed (CrtImplementationDetails.NativeStorage* storage = &NativeStorageHandle)
+        {
+            SetNativeStorage(storage, new object());
+        }
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool nu()
+    {
+        fixed (CrtImplementationDetails.NativeStorage* storage = &NativeStorageHandle)
+        {
+            return GetNativeStorageValue(storage) != null;
+        }
+    }
+
+    internal static unsafe void ny()
+    {
+        fixed (CrtImplementationDetails.NativeStorage* storage = &NativeStorageHandle)
+        {
+            var handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)storage);
+            handle.Free();
+            *(int*)storage = 0;
+        }
+    }
+
+    /// <summary>
+    /// With no handle stored yet, a new one is allocated for the value and kept as a 32-bit int, as
+    /// AllocGcHandle does. Otherwise the existing handle is pointed at the value.
+    /// </summary>
+    internal static unsafe void og(CrtImplementationDetails.NativeStorage* s, object value)
+    {
+        if (*(int*)s == 0)
+        {
+            System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(value);
+            *(int*)s = (int)handle.ToPointer();
+        }
+        else
+        {
+            var handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)s);
+            handle.Target = value;
+        }
+    }
+
+    /// <summary>
+    /// Appends an encoded entry to the appdomain exit list. A full list first grows to twice its
+    /// room. Begin and end are stored encoded again afterwards.
+    /// </summary>
+    internal static unsafe int _atexit_m_appdomain(delegate*<void> f)
+    {
+        void** begin = (void**)_decode_pointer(__onexitbegin_app_domain);
+        void** end = (void**)_decode_pointer(__onexitend_app_domain);
+        uint count = (uint)(end - begin);
+        if (count >= __exit_list_size_app_domain)
+        {
+            uint size = __exit_list_size_app_domain * 2u;
+            System.IntPtr block = System.Runtime.InteropServices.Marshal.ReAllocHGlobal((System.IntPtr)begin, (System.IntPtr)(size * (uint)sizeof(void*)));
+            begin = (void**)block.ToPointer();
+            end = begin + count;
+            __exit_list_size_app_domain = size;
+        }
+        *end = _encode_pointer(f);
+        end++;
+        __onexitbegin_app_domain = _encode_pointer(begin);
+        __onexitend_app_domain = _encode_pointer(end);
+        return 0;
+    }
+
+    internal static unsafe void _app_exit_callback()
+    {
+        RunExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain);
+    }
+
+    internal static unsafe void _exit_callback()
+    {
+        RunExitList(ref gm, ref gn);
+    }
+
+    /// <summary>
+    /// Calls each entry of an exit list, last added first, then frees the list and leaves both ends
+    /// encoded null. A list never set up (still a plain null) or already run runs nothing.
+    /// </summary>
+    internal static unsafe void RunExitList(ref void* encodedBegin, ref void* encodedEnd)
+    {
+        if (encodedBegin == null)
+        {
+            return;
+        }
+        void** begin = (void**)_decode_pointer(encodedBegin);
+        if (begin == null)
+        {
+            return;
+        }
+        void** end = (void**)_decode_pointer(encodedEnd);
+        while (end != begin)
+        {
+            end--;
+            ((delegate*<void>)_decode_pointer(*end))();
+        }
+        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)begin);
+        encodedBegin = _encoded_null();
+        encodedEnd = encodedBegin;
+    }
+
+    /// <summary>
+    /// push_back: a full vector grows to the larger of size + 1 and one and a half times its size,
+    /// the nodes move to the new block and the old one is freed. The 32 bytes of v go at the end.
+    /// </summary>
+    internal static unsafe void ua(NativeTypes.StdNodeVector* s, Node* v)
+    {
+        uint size = NodeVectorSize(s);
+        if (size == NodeVectorCapacity(s))
+        {
+            if (size == NodeVectorMaxSize(s))
+            {
+                vk();
+            }
+            uint capacity = size + size / 2u;
+            if (capacity < size + 1u)
+            {
+                capacity = size + 1u;
+            }
+            Node* block = vl((NativeTypes.NativeRange*)s, capacity);
+            uint first = (uint)(*(int*)((nint)s + 4));
+            if (first != 0u)
+            {
+                System.Buffer.MemoryCopy((void*)first, block, size * 32u, size * 32u);
+            }
+            delete((void*)first);
+            *(int*)((nint)s + 4) = (int)block;
+            *(int*)((nint)s + 8) = (int)((int)size * 32 + (nint)block);
+            *(int*)((nint)s + 12) = (int)((int)capacity * 32 + (nint)block);
+        }
+        System.Buffer.MemoryCopy(v, (void*)(*(int*)((nint)s + 8)), 32, 32);
+        *(int*)((nint)s + 8) = *(int*)((nint)s + 8) + 32;
+    }
+
+    internal static unsafe Node* vl(NativeTypes.NativeRange* s, uint n)
+    {
+        void* block = AllocateMemory(n * 32u);
+        if (block == null)
+        {
+            throw new System.OutOfMemoryException();
+        }
+        return (Node*)block;
+    }
+
+    internal static unsafe Line* vh(NativeTypes.NativePair* s, uint n)
+    {
+        void* block = AllocateMemory(n * 48u);
+        if (block == null)
+        {
+            throw new System.OutOfMemoryException();
+        }
+        return (Line*)block;
+    }
+
+    internal static void vk()
+    {
+        throw new System.ArgumentOutOfRangeException(null, "vector<T> too long");
+    }
+
+    internal static void vg()
+    {
+        throw new System.ArgumentOutOfRangeException(null, "vector<T> too long");
+    }
+
+    /// <summary>
+    /// Constructs a copy of t at s: the ints at 0, 4 and 8, the value at 12 copy-constructed, and
+    /// the double at 40.
+    /// </summary>
+    internal static unsafe void xy(Line* s, Line* t)
+    {
+        *(int*)s = *(int*)t;
+        *(int*)((nint)s + 4) = *(int*)((nint)t + 4);
+        *(int*)((nint)s + 8) = *(int*)((nint)t + 8);
+        StdValueConstruct((NativeTypes.NativeValue*)((nint)s + 12), (NativeTypes.NativeValue*)((nint)t + 12));
+        *(double*)((nint)s + 40) = *(double*)((nint)t + 40);
+    }
+
+    /// <summary>
+    /// Allocates the tree's head node: links 0, colour byte 1 (black), head byte 0. InitTree then
+    /// marks and links it.
+    /// </summary>
+    internal static unsafe NativeTypes.StdTreeBase._Node* rc(NativeTypes.StdTree* s)
+    {
+        NativeTypes.StdTreeBase._Node* node = (NativeTypes.StdTreeBase._Node*)AllocateMemory(44u);
+        if (node == null)
+        {
+            throw new System.OutOfMemoryException();
+        }
+        *(int*)node = 0;
+        *(int*)((nint)node + 4) = 0;
+        *(int*)((nint)node + 8) = 0;
+        *(sbyte*)((nint)node + 40) = 1;
+        *(sbyte*)((nint)node + 41) = 0;
+        return node;
+    }
+
+    /// <summary>
+    /// find: walks the nodes in order from the leftmost one (the head's left link) and returns the
+    /// first whose value equals the key, or the head when none does.
+    /// </summary>
+    internal static unsafe NativeTypes.StdTreeBase._Node* qz(NativeTypes.StdTree* s, NativeTypes.NativeValue* _Keyval)
+    {
+        NativeTypes.StdTreeBase._Node* head = (NativeTypes.StdTreeBase._Node*)(*(int*)((nint)s + 4));
+        NativeTypes.StdTree.const_iterator iterator;
+        CreateTreeConstIterator(&iterator, (NativeTypes.StdTreeBase._Node*)(*(int*)head), s);
+        NativeTypes.StdTreeBase._Node* node;
+        while ((node = TreeConstIteratorNode(&iterator)) != head)
+        {
+            if (StdValueEquals(TreeNodeValue(node), _Keyval))
+            {
+                return node;
+            }
+            rn(&iterator);
+        }
+        return head;
+    }
+
+    /// <summary>
+    /// Moves to the in-order successor through the links (left 0, parent 4, right 8). Stepping past
+    /// the end goes to the invalid-parameter handler.
+    /// </summary>
+    internal static unsafe void rn(NativeTypes.StdTree.const_iterator* s)
+    {
+        NativeTypes.StdTreeBase._Node* node = TreeConstIteratorNode(s);
+        if (*(sbyte*)((nint)node + 41) != 0)
+        {
+            _invalid_parameter_noinfo();
+            return;
+        }
+        NativeTypes.StdTreeBase._Node* next = (NativeTypes.StdTreeBase._Node*)(*(int*)((nint)node + 8));
+        if (*(sbyte*)((nint)next + 41) == 0)
+        {
+            // The leftmost node of the right subtree.
+            while (*(sbyte*)(*(int*)next + 41) == 0)
+            {
+                next = (NativeTypes.StdTreeBase._Node*)(*(int*)next);
+            }
+        }
+        else
+        {
+            // Climb while coming up from a right child; the parent reached last is next.
+            while (*(sbyte*)((nint)(next = (NativeTypes.StdTreeBase._Node*)(*(int*)((nint)node + 4))) + 41) == 0
+                && (int)node == *(int*)((nint)next + 8))
+            {
+                node = next;
+            }
+        }
+        *(int*)((nint)s + 4) = (int)next;
+    }
+
+    /// <summary>
+    /// Moves to the in-order predecessor. Back from the end goes to the rightmost node (the head's
+    /// right link); back before the first node goes to the invalid-parameter handler.
+    /// </summary>
+    internal static unsafe void rv(NativeTypes.StdTree.const_iterator* s)
+    {
+        NativeTypes.StdTreeBase._Node* node = TreeConstIteratorNode(s);
+        NativeTypes.StdTreeBase._Node* previous;
+        if (*(sbyte*)((nint)node + 41) != 0)
+        {
+            previous = (NativeTypes.StdTreeBase._Node*)(*(int*)((nint)node + 8));
+        }
+        else if (*(sbyte*)(*(int*)node + 41) == 0)
+        {
+            // The rightmost node of the left subtree.
+            previous = (NativeTypes.StdTreeBase._Node*)(*(int*)node);
+            while (*(sbyte*)(*(int*)((nint)previous + 8) + 41) == 0)
+            {
+                previous = (NativeTypes.StdTreeBase._Node*)(*(int*)((nint)previous + 8));
+            }
+        }
+        else
+        {
+            // Climb while coming up from a left child; reaching the head means node was the first.
+            while (*(sbyte*)((nint)(previous = (NativeTypes.StdTreeBase._Node*)(*(int*)((nint)node + 4))) + 41) == 0
+                && (int)node == *(int*)previous)
+            {
+                node = previous;
+            }
+            if (*(sbyte*)((nint)previous + 41) != 0)
+            {
+                _invalid_parameter_noinfo();
+                return;
+            }
+        }
+        *(int*)((nint)s + 4) = (int)previous;
     }
 }
