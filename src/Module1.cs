@@ -2336,28 +2336,22 @@ internal partial class Module1
     {
         fixed (CrtImplementationDetails.NativeStorage* storage = &NativeStorageHandle)
         {
-            var handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)storage);
-            handle.Free();
-            *(int*)storage = 0;
+            FreeGcHandle((NativeHandleBlock*)storage);
         }
     }
 
     /// <summary>
-    /// With no handle stored yet, a new one is allocated for the value and kept as a 32-bit int, as
-    /// AllocGcHandle does. Otherwise the existing handle is pointed at the value.
+    /// With no handle stored yet, one is allocated (kept as a 32-bit int by AllocGcHandle); the
+    /// handle is then pointed at the value.
     /// </summary>
     internal static unsafe void og(CrtImplementationDetails.NativeStorage* s, object value)
     {
         if (*(int*)s == 0)
         {
-            System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(value);
-            *(int*)s = (int)handle.ToPointer();
+            AllocGcHandle((NativeHandleBlock*)s);
         }
-        else
-        {
-            var handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)s);
-            handle.Target = value;
-        }
+        var handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)s);
+        handle.Target = value;
     }
 
     /// <summary>
@@ -2439,12 +2433,9 @@ internal partial class Module1
                 capacity = size + 1u;
             }
             Node* block = vl((NativeTypes.NativeRange*)s, capacity);
-            uint first = (uint)(*(int*)((nint)s + 4));
-            if (first != 0u)
-            {
-                System.Buffer.MemoryCopy((void*)first, block, size * 32u, size * 32u);
-            }
-            delete((void*)first);
+            void* first = (void*)(*(int*)((nint)s + 4));
+            System.Buffer.MemoryCopy(first, block, size * 32u, size * 32u);
+            delete(first);
             *(int*)((nint)s + 4) = (int)block;
             *(int*)((nint)s + 8) = (int)((int)size * 32 + (nint)block);
             *(int*)((nint)s + 12) = (int)((int)capacity * 32 + (nint)block);
