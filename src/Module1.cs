@@ -1838,7 +1838,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        return *(int*)((nint)s + 4) != *(int*)((nint)_Right + 4);
+        return *(int*)((nint)s + 4) == *(int*)((nint)_Right + 4);
     }
 
     internal static unsafe NativeTypes.StdNodeIterator* CreateNodeIterator(NativeTypes.StdNodeIterator* s, Node* _Ptr, NativeTypes._Container_base* _Pvector)
@@ -1875,7 +1875,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        return *(int*)((nint)s + 4) != *(int*)((nint)_Right + 4);
+        return *(int*)((nint)s + 4) == *(int*)((nint)_Right + 4);
     }
 
     internal static unsafe uint LineAllocatorMaxSize(NativeTypes.NativePair* s)

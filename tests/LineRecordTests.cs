@@ -45,6 +45,11 @@ public unsafe class LineRecordTests
         Xunit.Assert.Equal(7, Module1.LineParentValue(second));
         Xunit.Assert.Equal(2.5, Module1.LineLength(second));
         Xunit.Assert.Equal("b", NameOf(second));
+        NativeTypes.StdLineIterator begin, end;
+        Module1.LineVectorBeginIterator(&vector, &begin);
+        Module1.LineVectorEndIterator(&vector, &end);
+        Xunit.Assert.True(Module1.LineIteratorEquals((NativeTypes.StdLineConstIterator*)&begin, (NativeTypes.StdLineConstIterator*)&begin));
+        Xunit.Assert.False(Module1.LineIteratorEquals((NativeTypes.StdLineConstIterator*)&begin, (NativeTypes.StdLineConstIterator*)&end));
 
         Module1.ClearLineVector(&vector);
 

@@ -35,6 +35,11 @@ public unsafe class VertexStoreTests
         Xunit.Assert.Equal(5u, Module1.NodeVectorSize(Nodes(&agent)));
         Xunit.Assert.Equal(2, Module1.NodeSmallX(Module1.NodeVectorAt(Nodes(&agent), 1)));
         Xunit.Assert.Equal(5.0, Module1.NodeY(Module1.NodeVectorAt(Nodes(&agent), 1)));
+        NativeTypes.StdNodeIterator begin, end;
+        Module1.NodeVectorBeginIterator(Nodes(&agent), &begin);
+        Module1.NodeVectorEndIterator(Nodes(&agent), &end);
+        Xunit.Assert.True(Module1.NodeIteratorEquals((NativeTypes.StdNodeConstIterator*)&begin, (NativeTypes.StdNodeConstIterator*)&begin));
+        Xunit.Assert.False(Module1.NodeIteratorEquals((NativeTypes.StdNodeConstIterator*)&begin, (NativeTypes.StdNodeConstIterator*)&end));
 
         Module1.ReleaseNodeVector(Nodes(&agent));
     }
