@@ -2282,7 +2282,6 @@ internal partial class Module1
         InitState = CrtImplementationDetails.Progress.State.Started;
         if (mo())
         {
-            __native_startup_state = __enative_startup_state.__initializing;
             __native_startup_state = __enative_startup_state.__initialized;
             gf = true;
             fw = true;
