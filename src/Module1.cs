@@ -530,7 +530,7 @@ internal partial class Module1
         int s;
         // && binds tighter than ||, so the startup-state test applies only to the second pair of
         // conditions.
-        if (mn() && !fu || mo() && !fw && (int)__native_startup_state == 0)
+        if (HasPerProcessStartup() && !ProcessStartupDone || HasNativeStartup() && !NativeStartupDoneByConstructor && (int)__native_startup_state == 0)
             s = 1;
         else
             s = 0;
@@ -540,7 +540,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool GetNativeFlag()
     {
-        return fv;
+        return DefaultDomainEntered;
     }
 
     internal static void ResetExitHandlerRegistered()
@@ -581,7 +581,7 @@ internal partial class Module1
     internal static unsafe void ReportAppDomainInitFailure(CrtImplementationDetails.LanguageSupport* s)
     {
         SetGcHandleMessage((NativeHandleBlock*)s, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        mr();
+        EnterDefaultDomain();
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -597,20 +597,20 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The flag gf guards _cexit, so that call and the reset of the startup state happen at most
-    /// once even if this callback runs again.
+    /// The flag NativeStartupDone guards _cexit, so that call and the reset of the startup state
+    /// happen at most once even if this callback runs again.
     /// </summary>
     internal static unsafe int NativeExitCallback(void* cookie)
     {
         _exit_callback();
-        fu = false;
-        if (gf)
+        ProcessStartupDone = false;
+        if (NativeStartupDone)
         {
             _cexit();
             __native_startup_state = (__enative_startup_state)0;
-            gf = false;
+            NativeStartupDone = false;
         }
-        fw = false;
+        NativeStartupDoneByConstructor = false;
         return 0;
     }
 
@@ -623,12 +623,12 @@ internal partial class Module1
         // see 1 and return without running callbacks again.
         if (ExitHandlerRegistered != 0 && System.Threading.Interlocked.Exchange(ref ExitInProgressFlag, 1) == 0)
         {
-            // The count is taken before the callback so that the teardown in ni runs only for the
-            // caller that brought the count to zero, after its callback has run.
-            bool isLast = System.Threading.Interlocked.Decrement(ref fx) == 0;
+            // The count is taken before the callback so that the teardown in TearDownModule runs
+            // only for the caller that brought the count to zero, after its callback has run.
+            bool isLast = System.Threading.Interlocked.Decrement(ref ModuleInstanceCount) == 0;
             _app_exit_callback();
             if (isLast)
-                ni();
+                TearDownModule();
         }
     }
 
@@ -642,10 +642,10 @@ internal partial class Module1
     {
         try
         {
-            bool isLast = System.Threading.Interlocked.Decrement(ref fx) == 0;
+            bool isLast = System.Threading.Interlocked.Decrement(ref ModuleInstanceCount) == 0;
             RunAppExitCallback();
             if (isLast)
-                ni();
+                TearDownModule();
         }
         catch (System.Exception nestedException)
         {
@@ -671,17 +671,17 @@ internal partial class Module1
         try
         {
             // The message is stored before any step that can fail, so the error report below has
-            // text even when nf throws at once.
+            // text even when RunStartupSteps throws at once.
             SetGcHandleMessage((NativeHandleBlock*)s, "The C++ module failed to load.\n");
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             try { }
             finally
             {
-                System.Threading.Interlocked.Increment(ref fx);
+                System.Threading.Interlocked.Increment(ref ModuleInstanceCount);
                 counted = true;
             }
 
-            nf(s);
+            RunStartupSteps(s);
         }
         catch (System.Exception exception)
         {
@@ -753,7 +753,7 @@ internal partial class Module1
 
     internal static unsafe void RegisterAtexitAppDomain()
     {
-        _atexit_m_appdomain((delegate*<void>)(&ny));
+        _atexit_m_appdomain((delegate*<void>)(&ReleaseExitListLock));
     }
 
     /// <summary>
@@ -764,11 +764,11 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool InitializeExitLists()
     {
-        if (!nu())
+        if (!HasExitListLock())
         {
-            nt();
+            CreateExitListLock();
         }
-        return nu();
+        return HasExitListLock();
     }
 
     /// <summary>
@@ -784,9 +784,9 @@ internal partial class Module1
         if (InitializeExitLists() == expected)
         {
             System.IntPtr block = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-            gm = (delegate*<void>*)_encode_pointer(block.ToPointer());
-            gn = gm;
-            gl = 32u;
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(block.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32u;
             result = 1;
         }
         return result;
@@ -814,7 +814,7 @@ internal partial class Module1
     internal static unsafe void SetNativeStorage(CrtImplementationDetails.NativeStorage* s, object value)
     {
         *(int*)s = 0;
-        og(s, value);
+        SetNativeStorageTarget(s, value);
     }
 
     /// <summary>
@@ -974,7 +974,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe NativeTypes.StdTree* InitTree(NativeTypes.StdTree* s, NativeTypes.StdAllocatorArgument* _Parg, NativeTypes.NativeToken* _Al)
     {
-        NativeTypes.StdTreeBase._Node* head = rc(s);
+        NativeTypes.StdTreeBase._Node* head = AllocateTreeHead(s);
         *(int*)((nint)s + 4) = (int)head;
         *(sbyte*)((nint)head + 41) = 1;
         *(int*)((nint)head + 4) = (int)head;
@@ -997,7 +997,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe NativeTypes.StdTree.iterator* TreeFindIterator(NativeTypes.StdTree* s, NativeTypes.StdTree.iterator* t, NativeTypes.NativeValue* _Keyval)
     {
-        NativeTypes.StdTreeBase._Node* node = qz(s, _Keyval);
+        NativeTypes.StdTreeBase._Node* node = FindTreeNode(s, _Keyval);
         *(int*)t = 0;
         *(int*)((nint)t + 4) = (int)node;
         if (s == null)
@@ -1076,7 +1076,7 @@ internal partial class Module1
 
     internal static unsafe NativeTypes.StdTree.iterator* AdvanceTreeIterator(NativeTypes.StdTree.iterator* s)
     {
-        rn((NativeTypes.StdTree.const_iterator*)s);
+        MoveToNextTreeNode((NativeTypes.StdTree.const_iterator*)s);
         return s;
     }
 
@@ -1202,7 +1202,7 @@ internal partial class Module1
 
     internal static unsafe NativeTypes.StdTree.const_iterator* AdvanceTreeConstIterator(NativeTypes.StdTree.const_iterator* s)
     {
-        rn(s);
+        MoveToNextTreeNode(s);
         return s;
     }
 
@@ -1245,7 +1245,7 @@ internal partial class Module1
 
     internal static unsafe NativeTypes.StdTree.iterator* AdvanceTreeIteratorBack(NativeTypes.StdTree.iterator* s)
     {
-        rv((NativeTypes.StdTree.const_iterator*)s);
+        MoveToPreviousTreeNode((NativeTypes.StdTree.const_iterator*)s);
         return s;
     }
 
@@ -1256,7 +1256,7 @@ internal partial class Module1
 
     internal static unsafe NativeTypes.StdTree.const_iterator* AdvanceTreeConstIteratorBack(NativeTypes.StdTree.const_iterator* s)
     {
-        rv(s);
+        MoveToPreviousTreeNode(s);
         return s;
     }
 
@@ -1479,7 +1479,7 @@ internal partial class Module1
         // The id is written into the caller's node before it is appended, so the stored copy
         // carries its own id.
         SetNodeSmallX(temp_n, id);
-        ua(nodes, temp_n);
+        AppendToNodeVector(nodes, temp_n);
         return id;
     }
 
@@ -1657,12 +1657,12 @@ internal partial class Module1
             return false;
         }
         // 89478485 is the largest count whose byte size fits in 32 bits: 89478485 * 48 =
-        // 4294967280. A larger request calls vg before any allocation.
+        // 4294967280. A larger request calls ThrowLineVectorTooLong before any allocation.
         if (89478485u < _Capacity)
         {
-            vg();
+            ThrowLineVectorTooLong();
         }
-        Line* block = vh((NativeTypes.NativePair*)s, _Capacity);
+        Line* block = AllocateLines((NativeTypes.NativePair*)s, _Capacity);
         *(int*)((nint)s + 4) = (int)block;
         *(int*)((nint)s + 8) = (int)block;
         *(int*)((nint)s + 12) = (int)((int)_Capacity * 48 + (nint)block);
@@ -1739,12 +1739,12 @@ internal partial class Module1
             return false;
         }
         // 134217727 * 32 = 4294967264, the largest 32-byte count that fits in 32 bits. A larger
-        // request calls vk before allocating.
+        // request calls ThrowNodeVectorTooLong before allocating.
         if (134217727u < _Capacity)
         {
-            vk();
+            ThrowNodeVectorTooLong();
         }
-        Node* block = vl((NativeTypes.NativeRange*)s, _Capacity);
+        Node* block = AllocateNodes((NativeTypes.NativeRange*)s, _Capacity);
         *(int*)((nint)s + 4) = (int)block;
         *(int*)((nint)s + 8) = (int)block;
         *(int*)((nint)s + 12) = (int)((int)_Capacity * 32 + (nint)block);
@@ -2043,7 +2043,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructLineAt(NativeTypes.NativePair* s, Line* _Ptr, Line* _Val)
     {
-        xy(_Ptr, _Val);
+        ConstructLineCopy(_Ptr, _Val);
     }
 
     internal static unsafe Line* UnwrapLineIterator(Line** _It, NativeTypes._Unchanged_checked_iterator_base_type_tag tag)
@@ -2211,14 +2211,14 @@ internal partial class Module1
     internal static uint __native_dllmain_reason = uint.MaxValue;
     internal static uint __native_vcclrit_reason = uint.MaxValue;
     internal static __enative_startup_state __native_startup_state = __enative_startup_state.__uninitialized;
-    internal static bool gf;
-    internal static bool fw;
-    internal static bool fu;
-    internal static bool fv;
-    internal static int fx;
-    internal static unsafe void* gm;
-    internal static unsafe void* gn;
-    internal static uint gl;
+    internal static bool NativeStartupDone;
+    internal static bool NativeStartupDoneByConstructor;
+    internal static bool ProcessStartupDone;
+    internal static bool DefaultDomainEntered;
+    internal static int ModuleInstanceCount;
+    internal static unsafe void* __onexitbegin_m;
+    internal static unsafe void* __onexitend_m;
+    internal static uint __exit_list_size;
 
     /// <summary>
     /// The module constructor: loading the module runs its start-up once, with the message block
@@ -2243,7 +2243,7 @@ internal partial class Module1
     /// The module keeps a process exit list, so it has per-process start-up work.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool mn()
+    internal static bool HasPerProcessStartup()
     {
         return true;
     }
@@ -2252,7 +2252,7 @@ internal partial class Module1
     /// The module's native code is the C runtime, so it has native start-up work.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool mo()
+    internal static bool HasNativeStartup()
     {
         return true;
     }
@@ -2261,37 +2261,37 @@ internal partial class Module1
     /// The default-domain step: runs the keep-alive callback while start-up is still needed, then
     /// marks the default domain as entered.
     /// </summary>
-    internal static unsafe void mr()
+    internal static unsafe void EnterDefaultDomain()
     {
         if (ShouldRunNativeExit())
         {
             NativeKeepAlive(null);
         }
-        fv = true;
+        DefaultDomainEntered = true;
     }
 
     /// <summary>
     /// The start-up steps in order. Each state is Started while its step runs and Completed after
     /// it, so a step that throws leaves its state Started.
     /// </summary>
-    internal static unsafe void nf(CrtImplementationDetails.LanguageSupport* s)
+    internal static unsafe void RunStartupSteps(CrtImplementationDetails.LanguageSupport* s)
     {
         StartupState = CrtImplementationDetails.Progress.State.Started;
         ReportAppDomainInitFailure(s);
         StartupState = CrtImplementationDetails.Progress.State.Completed;
         InitState = CrtImplementationDetails.Progress.State.Started;
-        if (mo())
+        if (HasNativeStartup())
         {
             __native_startup_state = __enative_startup_state.__initialized;
-            gf = true;
-            fw = true;
+            NativeStartupDone = true;
+            NativeStartupDoneByConstructor = true;
         }
         InitState = CrtImplementationDetails.Progress.State.Completed;
         ExitState = CrtImplementationDetails.Progress.State.Started;
-        if (mn())
+        if (HasPerProcessStartup())
         {
             _initatexit_m();
-            fu = true;
+            ProcessStartupDone = true;
         }
         _initatexit_app_domain();
         RegisterAtexitAppDomain();
@@ -2302,7 +2302,7 @@ internal partial class Module1
         ShutdownState = CrtImplementationDetails.Progress.State.Completed;
     }
 
-    internal static unsafe void ni()
+    internal static unsafe void TearDownModule()
     {
         if (GetNativeFlag())
         {
@@ -2311,10 +2311,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The exit lists' lock object lives in NativeStorageHandle: nt creates it, nu tells whether it
-    /// exists, and ny, run from the appdomain exit list, releases it.
+    /// The exit lists' lock object lives in NativeStorageHandle: CreateExitListLock creates it,
+    /// HasExitListLock tells whether it exists, and ReleaseExitListLock, run from the appdomain
+    /// exit list, releases it.
     /// </summary>
-    internal static unsafe void nt()
+    internal static unsafe void CreateExitListLock()
     {
         fixed (CrtImplementationDetails.NativeStorage* storage = &NativeStorageHandle)
         {
@@ -2323,7 +2324,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool nu()
+    internal static unsafe bool HasExitListLock()
     {
         fixed (CrtImplementationDetails.NativeStorage* storage = &NativeStorageHandle)
         {
@@ -2331,7 +2332,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ny()
+    internal static unsafe void ReleaseExitListLock()
     {
         fixed (CrtImplementationDetails.NativeStorage* storage = &NativeStorageHandle)
         {
@@ -2343,7 +2344,7 @@ internal partial class Module1
     /// With no handle stored yet, one is allocated (kept as a 32-bit int by AllocGcHandle); the
     /// handle is then pointed at the value.
     /// </summary>
-    internal static unsafe void og(CrtImplementationDetails.NativeStorage* s, object value)
+    internal static unsafe void SetNativeStorageTarget(CrtImplementationDetails.NativeStorage* s, object value)
     {
         if (*(int*)s == 0)
         {
@@ -2384,7 +2385,7 @@ internal partial class Module1
 
     internal static unsafe void _exit_callback()
     {
-        RunExitList(ref gm, ref gn);
+        RunExitList(ref __onexitbegin_m, ref __onexitend_m);
     }
 
     /// <summary>
@@ -2417,21 +2418,21 @@ internal partial class Module1
     /// push_back: a full vector grows to the larger of size + 1 and one and a half times its size,
     /// the nodes move to the new block and the old one is freed. The 32 bytes of v go at the end.
     /// </summary>
-    internal static unsafe void ua(NativeTypes.StdNodeVector* s, Node* v)
+    internal static unsafe void AppendToNodeVector(NativeTypes.StdNodeVector* s, Node* v)
     {
         uint size = NodeVectorSize(s);
         if (size == NodeVectorCapacity(s))
         {
             if (size == NodeVectorMaxSize(s))
             {
-                vk();
+                ThrowNodeVectorTooLong();
             }
             uint capacity = size + size / 2u;
             if (capacity < size + 1u)
             {
                 capacity = size + 1u;
             }
-            Node* block = vl((NativeTypes.NativeRange*)s, capacity);
+            Node* block = AllocateNodes((NativeTypes.NativeRange*)s, capacity);
             void* first = (void*)(*(int*)((nint)s + 4));
             System.Buffer.MemoryCopy(first, block, size * 32u, size * 32u);
             delete(first);
@@ -2443,7 +2444,7 @@ internal partial class Module1
         *(int*)((nint)s + 8) = *(int*)((nint)s + 8) + 32;
     }
 
-    internal static unsafe Node* vl(NativeTypes.NativeRange* s, uint n)
+    internal static unsafe Node* AllocateNodes(NativeTypes.NativeRange* s, uint n)
     {
         void* block = AllocateMemory(n * 32u);
         if (block == null)
@@ -2453,7 +2454,7 @@ internal partial class Module1
         return (Node*)block;
     }
 
-    internal static unsafe Line* vh(NativeTypes.NativePair* s, uint n)
+    internal static unsafe Line* AllocateLines(NativeTypes.NativePair* s, uint n)
     {
         void* block = AllocateMemory(n * 48u);
         if (block == null)
@@ -2463,12 +2464,12 @@ internal partial class Module1
         return (Line*)block;
     }
 
-    internal static void vk()
+    internal static void ThrowNodeVectorTooLong()
     {
         throw new System.ArgumentOutOfRangeException(null, "vector<T> too long");
     }
 
-    internal static void vg()
+    internal static void ThrowLineVectorTooLong()
     {
         throw new System.ArgumentOutOfRangeException(null, "vector<T> too long");
     }
@@ -2477,7 +2478,7 @@ internal partial class Module1
     /// Constructs a copy of t at s: the ints at 0, 4 and 8, the value at 12 copy-constructed, and
     /// the double at 40.
     /// </summary>
-    internal static unsafe void xy(Line* s, Line* t)
+    internal static unsafe void ConstructLineCopy(Line* s, Line* t)
     {
         *(int*)s = *(int*)t;
         *(int*)((nint)s + 4) = *(int*)((nint)t + 4);
@@ -2490,7 +2491,7 @@ internal partial class Module1
     /// Allocates the tree's head node: links 0, colour byte 1 (black), head byte 0. InitTree then
     /// marks and links it.
     /// </summary>
-    internal static unsafe NativeTypes.StdTreeBase._Node* rc(NativeTypes.StdTree* s)
+    internal static unsafe NativeTypes.StdTreeBase._Node* AllocateTreeHead(NativeTypes.StdTree* s)
     {
         NativeTypes.StdTreeBase._Node* node = (NativeTypes.StdTreeBase._Node*)AllocateMemory(44u);
         if (node == null)
@@ -2509,7 +2510,7 @@ internal partial class Module1
     /// find: walks the nodes in order from the leftmost one (the head's left link) and returns the
     /// first whose value equals the key, or the head when none does.
     /// </summary>
-    internal static unsafe NativeTypes.StdTreeBase._Node* qz(NativeTypes.StdTree* s, NativeTypes.NativeValue* _Keyval)
+    internal static unsafe NativeTypes.StdTreeBase._Node* FindTreeNode(NativeTypes.StdTree* s, NativeTypes.NativeValue* _Keyval)
     {
         NativeTypes.StdTreeBase._Node* head = (NativeTypes.StdTreeBase._Node*)(*(int*)((nint)s + 4));
         NativeTypes.StdTree.const_iterator iterator;
@@ -2521,7 +2522,7 @@ internal partial class Module1
             {
                 return node;
             }
-            rn(&iterator);
+            MoveToNextTreeNode(&iterator);
         }
         return head;
     }
@@ -2530,7 +2531,7 @@ internal partial class Module1
     /// Moves to the in-order successor through the links (left 0, parent 4, right 8). Stepping past
     /// the end goes to the invalid-parameter handler.
     /// </summary>
-    internal static unsafe void rn(NativeTypes.StdTree.const_iterator* s)
+    internal static unsafe void MoveToNextTreeNode(NativeTypes.StdTree.const_iterator* s)
     {
         NativeTypes.StdTreeBase._Node* node = TreeConstIteratorNode(s);
         if (*(sbyte*)((nint)node + 41) != 0)
@@ -2563,7 +2564,7 @@ internal partial class Module1
     /// Moves to the in-order predecessor. Back from the end goes to the rightmost node (the head's
     /// right link); back before the first node goes to the invalid-parameter handler.
     /// </summary>
-    internal static unsafe void rv(NativeTypes.StdTree.const_iterator* s)
+    internal static unsafe void MoveToPreviousTreeNode(NativeTypes.StdTree.const_iterator* s)
     {
         NativeTypes.StdTreeBase._Node* node = TreeConstIteratorNode(s);
         NativeTypes.StdTreeBase._Node* previous;
