@@ -879,7 +879,7 @@ internal partial class Module1
         return StdValueCString((NativeTypes.NativeValue*)((nint)s + 12));
     }
 
-    internal static unsafe void ReleaseTreeBase(NativeTypes.StdLineVector* s)
+    internal static unsafe void ReleaseLineVector(NativeTypes.StdLineVector* s)
     {
         ClearLineVector(s);
     }
@@ -936,7 +936,7 @@ internal partial class Module1
         *(int*)((nint)s + 12) = 0;
     }
 
-    internal static unsafe void ReleaseNodeVectorAgain(NativeTypes.StdNodeVector* s)
+    internal static unsafe void ClearNodeVector(NativeTypes.StdNodeVector* s)
     {
         uint first = (uint)(*(int*)((nint)s + 4));
         if (first != 0u)
@@ -984,7 +984,7 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe NativeTypes.StdTree.iterator* TreeBeginIterator(NativeTypes.StdTree* s, NativeTypes.StdTree.iterator* t)
+    internal static unsafe NativeTypes.StdTree.iterator* TreeEndIterator(NativeTypes.StdTree* s, NativeTypes.StdTree.iterator* t)
     {
         *(int*)((nint)t + 4) = *(int*)((nint)s + 4);
         *(int*)t = (int)s;
@@ -1142,12 +1142,12 @@ internal partial class Module1
         delete((void*)_Ptr);
     }
 
-    internal static unsafe sbyte* TreeNodeFlagPointer(NativeTypes.StdTreeBase._Node* _Pnode)
+    internal static unsafe sbyte* TreeNodeColorPointer(NativeTypes.StdTreeBase._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 40);
     }
 
-    internal static unsafe NativeTypes.StdTreeBase._Node** TreeNodeLeftPointer(NativeTypes.StdTreeBase._Node* _Pnode)
+    internal static unsafe NativeTypes.StdTreeBase._Node** TreeNodeParentPointer(NativeTypes.StdTreeBase._Node* _Pnode)
     {
         return (NativeTypes.StdTreeBase._Node**)((nint)_Pnode + 4);
     }
@@ -1297,12 +1297,12 @@ internal partial class Module1
         *_Right = saved;
     }
 
-    internal static unsafe NativeTypes.StdTreeNodeAllocatorRebind* CreateStdCvAllocator(NativeTypes.StdTreeNodeAllocatorRebind* s, NativeTypes.NativeToken* t)
+    internal static unsafe NativeTypes.StdTreeNodeAllocatorRebind* CreateTreeNodeAllocatorRebind(NativeTypes.StdTreeNodeAllocatorRebind* s, NativeTypes.NativeToken* t)
     {
         return s;
     }
 
-    internal static unsafe NativeTypes.StdTreeNodeAllocator* CreateStdCuAllocator(NativeTypes.StdTreeNodeAllocator* s, NativeTypes.NativeToken* t)
+    internal static unsafe NativeTypes.StdTreeNodeAllocator* CreateTreeNodeAllocator(NativeTypes.StdTreeNodeAllocator* s, NativeTypes.NativeToken* t)
     {
         return s;
     }
@@ -1767,7 +1767,7 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe NativeTypes.StdTreeHeadHolder* ResetStdCwHolder(NativeTypes.StdTreeHeadHolder* s)
+    internal static unsafe NativeTypes.StdTreeHeadHolder* ResetTreeHeadHolder(NativeTypes.StdTreeHeadHolder* s)
     {
         *(int*)s = 0;
         *(int*)((nint)s + 4) = 0;
@@ -1966,11 +1966,7 @@ internal partial class Module1
         return s;
     }
 
-    /// <summary>
-    /// Despite the name, this fills from first to last with copies of one record. It does not copy
-    /// a range backward.
-    /// </summary>
-    internal static unsafe void MoveBackwardLines(Line* _First, Line* _Last, Line* _Val)
+    internal static unsafe void FillLines(Line* _First, Line* _Last, Line* _Val)
     {
         FillLineRange(_First, _Last, _Val);
     }
