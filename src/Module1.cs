@@ -458,35 +458,25 @@ internal partial class Module1
     internal static bool IsDllMainReasonSet()
     {
         // uint.MaxValue marks an unset reason, so any other value, including 0, counts as set.
-        int s;
-        if (__native_dllmain_reason == uint.MaxValue)
-            s = 0;
-        else
-            s = 1;
-        return (byte)s != 0;
+        return __native_dllmain_reason != uint.MaxValue;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsDllProcessAttach()
     {
-        return (byte)(__native_dllmain_reason == 1u ? 1 : 0) != 0;
+        return __native_dllmain_reason == 1u;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsDllProcessDetach()
     {
-        return (byte)(__native_dllmain_reason == 0u ? 1 : 0) != 0;
+        return __native_dllmain_reason == 0u;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsVcclritReasonSet()
     {
-        int s;
-        if (__native_vcclrit_reason == uint.MaxValue)
-            s = 0;
-        else
-            s = 1;
-        return (byte)s != 0;
+        return __native_vcclrit_reason != uint.MaxValue;
     }
 
     /// <summary>
@@ -496,45 +486,26 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool ShouldSkipNativeCleanup()
     {
-        int s;
-        int s1;
-        int s2;
         if (__native_dllmain_reason == uint.MaxValue)
-            s = 0;
-        else
-            s = 1;
-        if ((byte)s == 0)
             return true;
-        if (__native_vcclrit_reason == uint.MaxValue)
-            s1 = 0;
-        else
-            s1 = 1;
-        if ((byte)s1 != 0)
+        if (__native_vcclrit_reason != uint.MaxValue)
             return true;
-        if (__native_dllmain_reason == 1u || __native_dllmain_reason == 0u)
-            s2 = 0;
-        else
-            s2 = 1;
-        return (byte)s2 != 0;
+        return __native_dllmain_reason != 1u && __native_dllmain_reason != 0u;
     }
 
     internal static unsafe int NativeKeepAlive(void* cookie)
     {
-        System.GC.KeepAlive((object)int.MaxValue);
+        System.GC.KeepAlive(int.MaxValue);
         return 0;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool ShouldRunNativeExit()
     {
-        int s;
         // && binds tighter than ||, so the startup-state test applies only to the second pair of
         // conditions.
-        if (HasPerProcessStartup() && !ProcessStartupDone || HasNativeStartup() && !NativeStartupDoneByConstructor && (int)__native_startup_state == 0)
-            s = 1;
-        else
-            s = 0;
-        return (byte)s != 0;
+        return HasPerProcessStartup() && !ProcessStartupDone
+            || HasNativeStartup() && !NativeStartupDoneByConstructor && __native_startup_state == __enative_startup_state.__uninitialized;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -560,22 +531,22 @@ internal partial class Module1
 
     internal static void ResetInitState()
     {
-        InitState = (CrtImplementationDetails.Progress.State)0;
+        InitState = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
     internal static void ResetExitState()
     {
-        ExitState = (CrtImplementationDetails.Progress.State)0;
+        ExitState = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
     internal static void ResetShutdownState()
     {
-        ShutdownState = (CrtImplementationDetails.Progress.State)0;
+        ShutdownState = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
     internal static void ResetStartupState()
     {
-        StartupState = (CrtImplementationDetails.Progress.State)0;
+        StartupState = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
     internal static unsafe void ReportAppDomainInitFailure(CrtImplementationDetails.LanguageSupport* s)
@@ -607,7 +578,7 @@ internal partial class Module1
         if (NativeStartupDone)
         {
             _cexit();
-            __native_startup_state = (__enative_startup_state)0;
+            __native_startup_state = __enative_startup_state.__uninitialized;
             NativeStartupDone = false;
         }
         NativeStartupDoneByConstructor = false;
@@ -695,7 +666,7 @@ internal partial class Module1
         {
             if (counted)
                 ExitCleanupOnFailure(s, null);
-            ReportNativeError(GetGcHandleMessage((NativeHandleBlock*)s), (System.Exception)null);
+            ReportNativeError(GetGcHandleMessage((NativeHandleBlock*)s), null);
         }
     }
 
@@ -717,7 +688,7 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe NativeHandleBlock* AllocGcHandle(NativeHandleBlock* s)
     {
-        System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
+        System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(int*)s = (int)handle.ToPointer();
         return s;
     }
@@ -741,7 +712,7 @@ internal partial class Module1
     internal static unsafe NativeHandleBlock* SetGcHandleMessage(NativeHandleBlock* s, string t)
     {
         var handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)s);
-        handle.Target = (object)t;
+        handle.Target = t;
         return s;
     }
 
@@ -753,7 +724,7 @@ internal partial class Module1
 
     internal static unsafe void RegisterAtexitAppDomain()
     {
-        _atexit_m_appdomain((delegate*<void>)(&ReleaseExitListLock));
+        _atexit_m_appdomain(&ReleaseExitListLock);
     }
 
     /// <summary>
@@ -779,12 +750,11 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe int _initatexit_m()
     {
-        const bool expected = true;
         int result = 0;
-        if (InitializeExitLists() == expected)
+        if (InitializeExitLists())
         {
             System.IntPtr block = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-            __onexitbegin_m = (delegate*<void>*)_encode_pointer(block.ToPointer());
+            __onexitbegin_m = _encode_pointer(block.ToPointer());
             __onexitend_m = __onexitbegin_m;
             __exit_list_size = 32u;
             result = 1;
@@ -799,11 +769,10 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe int _initatexit_app_domain()
     {
-        const bool expected = true;
-        if (InitializeExitLists() == expected)
+        if (InitializeExitLists())
         {
             System.IntPtr block = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(block.ToPointer());
+            __onexitbegin_app_domain = _encode_pointer(block.ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32u;
         }
@@ -828,7 +797,7 @@ internal partial class Module1
         if (handle != 0u)
         {
             var pointer = new System.IntPtr(handle);
-            return (System.ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(pointer);
+            return System.Runtime.InteropServices.GCHandle.FromIntPtr(pointer);
         }
         return null;
     }
@@ -1025,7 +994,7 @@ internal partial class Module1
                 // afterwards.
                 current = (NativeTypes.StdTreeBase._Node*)(*(int*)current);
                 StdValueDestroy((NativeTypes.NativeValue*)((nint)_Rootnode + 12));
-                delete((void*)_Rootnode);
+                delete(_Rootnode);
                 _Rootnode = current;
             } while (*(sbyte*)((nint)current + 41) == 0);
         }
@@ -1132,14 +1101,14 @@ internal partial class Module1
 
     internal static unsafe void FreeLineAllocation(NativeTypes.NativePair* s, Line* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe void DestroyNodeRange(NativeTypes.StdNodeVector* s, Node* _First, Node* _Last) { }
 
     internal static unsafe void FreeNodeAllocation(NativeTypes.NativeRange* s, Node* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe sbyte* TreeNodeColorPointer(NativeTypes.StdTreeBase._Node* _Pnode)
@@ -1178,7 +1147,7 @@ internal partial class Module1
 
     internal static unsafe void FreeTreeNodeAllocation(NativeTypes.StdTreeNodeAllocator* s, NativeTypes.StdTreeBase._Node* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe void DestroyTreeNodeValue(NativeTypes.StdTreeNodeAllocator* s, NativeTypes.StdTreeBase._Node* _Ptr)
@@ -1324,9 +1293,9 @@ internal partial class Module1
         StdValueDestroy((NativeTypes.NativeValue*)((nint)s + 12));
         if ((t & 1u) != 0u)
         {
-            delete((void*)s);
+            delete(s);
         }
-        return (void*)s;
+        return s;
     }
 
     internal static unsafe void DestroyTreeNodeValueOnly(NativeTypes.StdTreeBase._Node* s)
@@ -1385,9 +1354,9 @@ internal partial class Module1
         StdValueDestroy((NativeTypes.NativeValue*)((nint)s + 12));
         if ((t & 1u) != 0u)
         {
-            delete((void*)s);
+            delete(s);
         }
-        return (void*)s;
+        return s;
     }
 
     internal static unsafe void DestroyLineRecordValue(Line* s)
@@ -2176,14 +2145,9 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool NodesEqual(Node* s, Node* one, double par)
     {
-        bool result = false;
-        if (System.Math.Abs(*(double*)((nint)one + 16) - *(double*)((nint)s + 16)) <= par
+        return System.Math.Abs(*(double*)((nint)one + 16) - *(double*)((nint)s + 16)) <= par
             && System.Math.Abs(*(double*)one - *(double*)s) <= par
-            && System.Math.Abs(*(double*)((nint)one + 8) - *(double*)((nint)s + 8)) <= par)
-        {
-            result = true;
-        }
-        return result;
+            && System.Math.Abs(*(double*)((nint)one + 8) - *(double*)((nint)s + 8)) <= par;
     }
 
     /// <summary>
@@ -2194,14 +2158,9 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool NodesEqual(Node* s, Node* one)
     {
-        bool result = false;
-        if (*(double*)one == *(double*)s
+        return *(double*)one == *(double*)s
             && *(double*)((nint)one + 8) == *(double*)((nint)s + 8)
-            && *(double*)((nint)one + 16) == *(double*)((nint)s + 16))
-        {
-            result = true;
-        }
-        return result;
+            && *(double*)((nint)one + 16) == *(double*)((nint)s + 16);
     }
 
     internal static uint __native_dllmain_reason = uint.MaxValue;
