@@ -18,9 +18,9 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void Sleep(uint p0);
 
-    public static void ReportNativeError(string p0, System.Exception p1)
+    public static void ReportNativeError(string message, System.Exception innerException)
     {
-        throw new System.TypeLoadException(p0, p1);
+        throw new System.TypeLoadException(message, innerException);
     }
 
     [System.Runtime.InteropServices.DllImport("crtstub", EntryPoint = "ReportNativeMessage", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
@@ -33,15 +33,15 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void ReportNativeExit();
 
-    public static void ReportNestedError(System.Exception p0, System.Exception p1)
+    public static void ReportNestedError(System.Exception innerException, System.Exception nestedException)
     {
-        throw new System.TypeLoadException("The C++ module failed to load, and releasing it failed too: " + (p1 == null ? "an unknown error" : p1.Message), p0);
+        throw new System.TypeLoadException("The C++ module failed to load, and releasing it failed too: " + (nestedException == null ? "an unknown error" : nestedException.Message), innerException);
     }
 
-    public static void RegisterUnloadHandler(System.EventHandler p0)
+    public static void RegisterUnloadHandler(System.EventHandler handler)
     {
-        System.AppDomain.CurrentDomain.DomainUnload += p0;
-        System.AppDomain.CurrentDomain.ProcessExit += p0;
+        System.AppDomain.CurrentDomain.DomainUnload += handler;
+        System.AppDomain.CurrentDomain.ProcessExit += handler;
     }
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static int ExitInProgressFlag;

@@ -16,20 +16,20 @@ namespace DLLv3
  
     private void ReleaseList()
     { 
-        var s = this.lista2 as IDisposable;
-		if (s != null)
+        var disposable = this.lista2 as IDisposable;
+		if (disposable != null)
 		{ 
-			s.Dispose(); 
+			disposable.Dispose(); 
 		} 
     } 
-    protected virtual void Dispose(bool s)
+    protected virtual void Dispose(bool disposing)
 	{ 
-		if (s)
+		if (disposing)
 		{ 
-            var t = this.lista2 as IDisposable; 
-			if (t != null)
+            var disposable = this.lista2 as IDisposable; 
+			if (disposable != null)
 			{ 
-				t.Dispose(); 
+				disposable.Dispose(); 
 			} 
 		} 
 	} 
