@@ -509,7 +509,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool GetNativeFlag()
+    internal static bool IsDefaultDomainEntered()
     {
         return DefaultDomainEntered;
     }
@@ -2259,7 +2259,7 @@ internal partial class Module1
 
     internal static unsafe void TearDownModule()
     {
-        if (GetNativeFlag())
+        if (IsDefaultDomainEntered())
         {
             NativeExitCallback(null);
         }
