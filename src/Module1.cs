@@ -486,11 +486,11 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool ShouldSkipNativeCleanup()
     {
-        if (__native_dllmain_reason == uint.MaxValue)
+        if (!IsDllMainReasonSet())
             return true;
-        if (__native_vcclrit_reason != uint.MaxValue)
+        if (IsVcclritReasonSet())
             return true;
-        return __native_dllmain_reason != 1u && __native_dllmain_reason != 0u;
+        return !IsDllProcessAttach() && !IsDllProcessDetach();
     }
 
     internal static unsafe int NativeKeepAlive(void* cookie)
